@@ -290,7 +290,6 @@ namespace Plugin_TextConvert
             this.Controls.Add(this.richTextBox1);
             this.Controls.Add(this.dataGridView2);
             this.Controls.Add(this.dataGridView1);
-            this.DataBindings.Add(new System.Windows.Forms.Binding("Location", global::Plugin_TextConvert.Properties.Settings.Default, "Location", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Location = global::Plugin_TextConvert.Properties.Settings.Default.Location;
             this.MinimumSize = new System.Drawing.Size(435, 412);
@@ -304,6 +303,7 @@ namespace Plugin_TextConvert
             ((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView2)).EndInit();
+            this.DataBindings.Add(new System.Windows.Forms.Binding("Location", global::Plugin_TextConvert.Properties.Settings.Default, "Location", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.ResumeLayout(false);
 
         }
