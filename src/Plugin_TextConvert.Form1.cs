@@ -25,8 +25,12 @@ namespace Plugin_TextConvert
             // データロード
             if (File.Exists(this.Data1Path) && File.Exists(this.Data2Path))
             {
+                // Mono's DataGridView mis-tracks rows added while the new-row placeholder is on
+                // (mono/mono issue 12017), so it is switched off while rows are added or removed.
+                this.dataGridView1.AllowUserToAddRows = this.dataGridView2.AllowUserToAddRows = false;
                 this.dataSet1.ReadXml(this.Data1Path);
                 this.dataSet2.ReadXml(this.Data2Path);
+                this.dataGridView1.AllowUserToAddRows = this.dataGridView2.AllowUserToAddRows = true;
             }
         }
         // 閉じる時
@@ -45,8 +49,10 @@ namespace Plugin_TextConvert
             // This is only a warning. Saving goes ahead even when a conflict is found.
             this.LoopBackCheck();
             // XML 保存
-            this.dataSet1.WriteXml(this.Data1Path);
-            this.dataSet2.WriteXml(this.Data2Path);
+            Directory.CreateDirectory(Path.GetDirectoryName(this.Data1Path));
+            // The schema keeps the tables and columns in the file even when a table is empty.
+            this.dataSet1.WriteXml(this.Data1Path, System.Data.XmlWriteMode.WriteSchema);
+            this.dataSet2.WriteXml(this.Data2Path, System.Data.XmlWriteMode.WriteSchema);
 
             // The plugin keeps its own DataSets, so it must re-read the files for the saved rules
             // to take effect.
@@ -57,17 +63,18 @@ namespace Plugin_TextConvert
         {
             try
             {
+                this.dataGridView1.AllowUserToAddRows = false;
                 var I = this.dataGridView1.CurrentRow.Index;
                 if (I > 0)
                 {
                     System.Data.DataTable dataTable = this.dataSet1.Tables["Table1"];
-                    // The values are copied into a new row first, because removing the grid row
-                    // deletes the bound DataRow.
+                    // The values are copied into a new row first, because removing the row from
+                    // its DataTable deletes the DataRow.
                     var a = dataTable.Rows[I].ItemArray;
                     var r = dataTable.NewRow();
                     r.ItemArray = a;
 
-                    this.dataGridView1.Rows.RemoveAt(I);
+                    this.dataSet1.Tables["Table1"].Rows.RemoveAt(I);
                     I -= 1;
                     // Inserting at the lower index puts the copy above its former neighbour. Rule
                     // order matters because each rule runs on the previous rule's output.
@@ -80,12 +87,14 @@ namespace Plugin_TextConvert
             catch
             {
             }
+            this.dataGridView1.AllowUserToAddRows = true;
         }
         // 選択行下へボタンを押した時
         private void DOWN_Random_Click(object sender, System.EventArgs e)
         {
             try
             {
+                this.dataGridView1.AllowUserToAddRows = false;
                 var I = this.dataGridView1.CurrentRow.Index;
                 // This uses the binding manager's count, not Rows.Count. That count leaves out the
                 // grid's new-row placeholder, so the last real row is never swapped with it.
@@ -96,7 +105,7 @@ namespace Plugin_TextConvert
                     var r = dataTable.NewRow();
                     r.ItemArray = a;
 
-                    this.dataGridView1.Rows.RemoveAt(I);
+                    this.dataSet1.Tables["Table1"].Rows.RemoveAt(I);
                     I += 1;
                     this.dataSet1.Tables["Table1"].Rows.InsertAt(r, I);
                     this.dataGridView1.CurrentCell = this.dataGridView1[this.dataGridView1.CurrentCell.ColumnIndex, I];
@@ -106,14 +115,16 @@ namespace Plugin_TextConvert
             catch
             {
             }
+            this.dataGridView1.AllowUserToAddRows = true;
         }
         // 選択行削除ボタンを押した時
         private void Delete_Random_Click(object sender, System.EventArgs e)
         {
             try
             {
+                this.dataGridView1.AllowUserToAddRows = false;
                 var I = this.dataGridView1.CurrentRow.Index;
-                this.dataGridView1.Rows.RemoveAt(I);
+                this.dataSet1.Tables["Table1"].Rows.RemoveAt(I);
                 // Selects the row that moved into the removed index. When the last row was
                 // removed, the indexer throws and the empty catch absorbs it.
                 this.dataGridView1.CurrentCell = this.dataGridView1[this.dataGridView1.CurrentCell.ColumnIndex, I];
@@ -122,12 +133,14 @@ namespace Plugin_TextConvert
             catch
             {
             }
+            this.dataGridView1.AllowUserToAddRows = true;
         }
         // 選択行上へボタンを押した時
         private void UP_Convert_Click(object sender, System.EventArgs e)
         {
             try
             {
+                this.dataGridView2.AllowUserToAddRows = false;
                 var I = this.dataGridView2.CurrentRow.Index;
                 if (I > 0)
                 {
@@ -136,7 +149,7 @@ namespace Plugin_TextConvert
                     var r = dataTable.NewRow();
                     r.ItemArray = a;
 
-                    this.dataGridView2.Rows.RemoveAt(I);
+                    this.dataSet2.Tables["Table2"].Rows.RemoveAt(I);
                     I -= 1;
                     this.dataSet2.Tables["Table2"].Rows.InsertAt(r, I);
                     this.dataGridView2.CurrentCell = this.dataGridView2[this.dataGridView2.CurrentCell.ColumnIndex, I];
@@ -146,12 +159,14 @@ namespace Plugin_TextConvert
             catch
             {
             }
+            this.dataGridView2.AllowUserToAddRows = true;
         }
         // 選択行下へボタンを押した時
         private void DOWN_Convert_Click(object sender, System.EventArgs e)
         {
             try
             {
+                this.dataGridView2.AllowUserToAddRows = false;
                 var I = this.dataGridView2.CurrentRow.Index;
                 if (I < this.dataGridView2.BindingContext[this.dataGridView2.DataSource, this.dataGridView2.DataMember].Count - 1)
                 {
@@ -160,7 +175,7 @@ namespace Plugin_TextConvert
                     var r = dataTable.NewRow();
                     r.ItemArray = a;
 
-                    this.dataGridView2.Rows.RemoveAt(I);
+                    this.dataSet2.Tables["Table2"].Rows.RemoveAt(I);
                     I += 1;
                     this.dataSet2.Tables["Table2"].Rows.InsertAt(r, I);
                     this.dataGridView2.CurrentCell = this.dataGridView2[this.dataGridView2.CurrentCell.ColumnIndex, I];
@@ -170,20 +185,23 @@ namespace Plugin_TextConvert
             catch
             {
             }
+            this.dataGridView2.AllowUserToAddRows = true;
         }
         // 選択行削除ボタンを押した時
         private void Delete_Convert_Click(object sender, System.EventArgs e)
         {
             try
             {
+                this.dataGridView2.AllowUserToAddRows = false;
                 var I = this.dataGridView2.CurrentRow.Index;
-                this.dataGridView2.Rows.RemoveAt(I);
+                this.dataSet2.Tables["Table2"].Rows.RemoveAt(I);
                 this.dataGridView2.CurrentCell = this.dataGridView2[this.dataGridView2.CurrentCell.ColumnIndex, I];
                 this.dataGridView2.Refresh();
             }
             catch
             {
             }
+            this.dataGridView2.AllowUserToAddRows = true;
         }
         // 値が変更された時
         private void DataGridView2_CellValueChanged(object sender, DataGridViewCellEventArgs e) => this.LoopBackCheck();
