@@ -43,23 +43,33 @@ namespace Plugin_TextConvert
                         catch
                         {
                         }
-                        // An empty search string is found in any text, so that rule always
-                        // applies.
+                        // An empty search string is found in any text, so a regex rule with one
+                        // always runs. A plain rule with one is rejected by Replace and skipped.
                         if (Changed.Contains(Search))
                         {
                             Changedo = true;
                             var Convert = row["置換後"].ToString();
 
-                            if (string.IsNullOrEmpty(Regex))
+                            try
                             {
-                                Changed = Changed.Replace(Search, Convert);
+                                if (string.IsNullOrEmpty(Regex))
+                                {
+                                    Changed = Changed.Replace(Search, Convert);
+                                }
+                                else
+                                {
+                                    // Rules run in table order, each on the previous result. A regex
+                                    // rule also needs its literal search text to be present before it
+                                    // runs, and it matches ignoring case.
+                                    Changed = System.Text.RegularExpressions.Regex.Replace(Changed, Regex, Convert, RegexOptions.IgnoreCase);
+                                }
                             }
-                            else
+                            catch (ArgumentException ex)
                             {
-                                // Rules run in table order, each on the previous result. A regex
-                                // rule also needs its literal search text to be present before it
-                                // runs, and it matches ignoring case.
-                                Changed = System.Text.RegularExpressions.Regex.Replace(Changed, Regex, Convert, RegexOptions.IgnoreCase);
+                                // A rule that cannot run, such as an invalid pattern, is logged and
+                                // skipped. The other rules still apply.
+                                View("エラー >> " + ex.Message);
+                                continue;
                             }
 
                             View("置換後 >> " + Changed);
@@ -88,9 +98,10 @@ namespace Plugin_TextConvert
                             }
                         }
                     }
-                    // Re-sends only if some rule matched. Otherwise the original task is spoken
-                    // unchanged.
-                    if (Changedo && !string.IsNullOrEmpty(Changed))
+                    // Re-sends only if some rule matched and the text changed. Otherwise the
+                    // original task is spoken unchanged, since re-sending the same text would run
+                    // the same rules again without end.
+                    if (Changedo && !string.IsNullOrEmpty(Changed) && Changed != Test)
                     {
                         if (Changed.Contains("\n"))
                         {
@@ -180,6 +191,10 @@ namespace Plugin_TextConvert
         public void End()
         {
             Pub.FormMain.BC.TalkTaskStarted -= new EventHandler<FNF.Utility.BouyomiChan.TalkTaskStartedEventArgs>(this.BC_TalkTaskStarted);
+            // Takes back what Begin() added, so that a later Begin() does not add it twice.
+            this.form1?.Close();
+            Pub.ToolStrip.Items.Remove(this._Separator);
+            Pub.ToolStrip.Items.Remove(this._Button);
             // Saves the window position bound in the form.
             Properties.Settings.Default.Save();
         }

@@ -224,7 +224,8 @@ public class PluginTests : IDisposable
         this.Rules(new[] { "abc", @"ABC\d", "Z" });
         this.Tags();
         this.Begin();
-        Assert.Equal(new[] { "ABC3", "Z Z x" }, this.Speak("abc1 ABC2 x", "ABC3"));
+        // "abc x" holds the literal text, but the pattern finds nothing to replace.
+        Assert.Equal(new[] { "ABC3", "abc x", "Z Z x" }, this.Speak("abc1 ABC2 x", "ABC3", "abc x"));
     }
 
     [Fact]
