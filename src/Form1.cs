@@ -25,8 +25,8 @@ namespace Plugin_TextConvert
             // データロード
             if (File.Exists(this.Data1Path) && File.Exists(this.Data2Path))
             {
-                // Mono's DataGridView mis-tracks rows added while the new-row placeholder is on
-                // (mono/mono issue 12017), so it is switched off while rows are added or removed.
+                // Mono's DataGridView mis-tracks rows added while the new-row placeholder is on,
+                // so it is switched off while rows are added or removed.
                 this.dataGridView1.AllowUserToAddRows = this.dataGridView2.AllowUserToAddRows = false;
                 this.dataSet1.ReadXml(this.Data1Path);
                 this.dataSet2.ReadXml(this.Data2Path);
