@@ -22,23 +22,23 @@ namespace Plugin_TextConvert
 
         private void BC_TalkTaskStarted(object sender, FNF.Utility.BouyomiChan.TalkTaskStartedEventArgs e)
         {
-            var Test = e.TalkTask.SourceText;
+            var SourceText = e.TalkTask.SourceText;
             // Turns ")" into "）" to match the form's check. Search strings are treated the same
             // way, but replacements and patterns are not.
-            var Changed = Test.Replace(")", "）");
-            View("受信 >> " + Test);
+            var Changed = SourceText.Replace(")", "）");
+            View("受信 >> " + SourceText);
             if (this.dataSet1 != null && this.dataSet2 != null)
             {
                 try
                 {
-                    var Changedo = false;
+                    var Matched = false;
                     foreach (DataRow row in this.dataSet2.Tables["Table2"].Rows)
                     {
                         var Search = row["検索文字列"].ToString().Replace(")", "）");
-                        var Regex = "";
+                        var Pattern = "";
                         try
                         {
-                            Regex = row["正規表現"].ToString();
+                            Pattern = row["正規表現"].ToString();
                         }
                         catch
                         {
@@ -47,21 +47,21 @@ namespace Plugin_TextConvert
                         // always runs. A plain rule with one is rejected by Replace and skipped.
                         if (Changed.Contains(Search))
                         {
-                            Changedo = true;
-                            var Convert = row["置換後"].ToString();
+                            Matched = true;
+                            var Replacement = row["置換後"].ToString();
 
                             try
                             {
-                                if (string.IsNullOrEmpty(Regex))
+                                if (string.IsNullOrEmpty(Pattern))
                                 {
-                                    Changed = Changed.Replace(Search, Convert);
+                                    Changed = Changed.Replace(Search, Replacement);
                                 }
                                 else
                                 {
                                     // Rules run in table order, each on the previous result. A regex
                                     // rule also needs its literal search text to be present before it
                                     // runs, and it matches ignoring case.
-                                    Changed = System.Text.RegularExpressions.Regex.Replace(Changed, Regex, Convert, RegexOptions.IgnoreCase);
+                                    Changed = Regex.Replace(Changed, Pattern, Replacement, RegexOptions.IgnoreCase);
                                 }
                             }
                             catch (ArgumentException ex)
@@ -80,16 +80,16 @@ namespace Plugin_TextConvert
                                 try
                                 {
                                     var Command = row1["コマンド"].ToString();
-                                    var Random = row1["ランダムタグ"].ToString();
-                                    if (Random.Contains(","))
+                                    var Tag = row1["ランダムタグ"].ToString();
+                                    if (Tag.Contains(","))
                                     {
                                         // Picks one comma-separated option by sorting on fresh
                                         // GUIDs. "a,b,c" gives one of the three. A tag without a
                                         // comma is used whole.
-                                        Random = Random.Split(',').OrderBy(x => Guid.NewGuid()).ToArray()[0];
+                                        Tag = Tag.Split(',').OrderBy(x => Guid.NewGuid()).ToArray()[0];
                                         Thread.Sleep(10);
                                     }
-                                    Changed = Changed.Replace(Command, Random);
+                                    Changed = Changed.Replace(Command, Tag);
                                     View("コマンド置換 >> " + Changed);
                                 }
                                 catch
@@ -101,17 +101,17 @@ namespace Plugin_TextConvert
                     // Re-sends only if some rule matched and the text changed. Otherwise the
                     // original task is spoken unchanged, since re-sending the same text would run
                     // the same rules again without end.
-                    if (Changedo && !string.IsNullOrEmpty(Changed) && Changed != Test)
+                    if (Matched && !string.IsNullOrEmpty(Changed) && Changed != SourceText)
                     {
                         if (Changed.Contains("\n"))
                         {
                             // Each line becomes its own talk task. Empty lines from "\n\n" are
                             // queued too.
-                            foreach (var rt in Changed.Split('\n'))
+                            foreach (var Line in Changed.Split('\n'))
                             {
-                                View("再送信 >> " + rt);
+                                View("再送信 >> " + Line);
                                 e.Cancel = true;
-                                Pub.AddTalkTask(rt, -1, -1, FNF.Utility.VoiceType.Default);
+                                Pub.AddTalkTask(Line, -1, -1, FNF.Utility.VoiceType.Default);
                             }
                         }
                         else
@@ -171,7 +171,7 @@ namespace Plugin_TextConvert
         public void Begin()
         {
             this.Load();
-            using (var w = this.form1 = new Form1(this))
+            using (this.form1 = new Form1(this))
             {
                 this._Separator = new ToolStripSeparator();
             }
