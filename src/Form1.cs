@@ -70,9 +70,8 @@ namespace Plugin_TextConvert
                     System.Data.DataTable dataTable = this.dataSet1.Tables["Table1"];
                     // The values are copied into a new row first, because removing the row from
                     // its DataTable deletes the DataRow.
-                    var a = dataTable.Rows[I].ItemArray;
                     var r = dataTable.NewRow();
-                    r.ItemArray = a;
+                    r.ItemArray = dataTable.Rows[I].ItemArray;
 
                     this.dataSet1.Tables["Table1"].Rows.RemoveAt(I);
                     I -= 1;
@@ -101,9 +100,8 @@ namespace Plugin_TextConvert
                 if (I < this.dataGridView1.BindingContext[this.dataGridView1.DataSource, this.dataGridView1.DataMember].Count - 1)
                 {
                     System.Data.DataTable dataTable = this.dataSet1.Tables["Table1"];
-                    var a = dataTable.Rows[I].ItemArray;
                     var r = dataTable.NewRow();
-                    r.ItemArray = a;
+                    r.ItemArray = dataTable.Rows[I].ItemArray;
 
                     this.dataSet1.Tables["Table1"].Rows.RemoveAt(I);
                     I += 1;
@@ -145,9 +143,8 @@ namespace Plugin_TextConvert
                 if (I > 0)
                 {
                     System.Data.DataTable dataTable = this.dataSet2.Tables["Table2"];
-                    var a = dataTable.Rows[I].ItemArray;
                     var r = dataTable.NewRow();
-                    r.ItemArray = a;
+                    r.ItemArray = dataTable.Rows[I].ItemArray;
 
                     this.dataSet2.Tables["Table2"].Rows.RemoveAt(I);
                     I -= 1;
@@ -171,9 +168,8 @@ namespace Plugin_TextConvert
                 if (I < this.dataGridView2.BindingContext[this.dataGridView2.DataSource, this.dataGridView2.DataMember].Count - 1)
                 {
                     System.Data.DataTable dataTable = this.dataSet2.Tables["Table2"];
-                    var a = dataTable.Rows[I].ItemArray;
                     var r = dataTable.NewRow();
-                    r.ItemArray = a;
+                    r.ItemArray = dataTable.Rows[I].ItemArray;
 
                     this.dataSet2.Tables["Table2"].Rows.RemoveAt(I);
                     I += 1;
@@ -216,7 +212,7 @@ namespace Plugin_TextConvert
         {
             try
             {
-                const string S = "ループバックが発生する可能性があります。\n置換後の文字列に検索文字列を含める事は出来ません。";
+                const string Message = "ループバックが発生する可能性があります。\n置換後の文字列に検索文字列を含める事は出来ません。";
 
                 foreach (System.Data.DataRow row in this.dataSet2.Tables["Table2"].Rows)
                 {
@@ -227,17 +223,17 @@ namespace Plugin_TextConvert
 
                     if (row["置換後"].ToString().Replace(")", "）").Contains(Search))
                     {
-                        MessageBox.Show(S, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                        MessageBox.Show(Message, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                         return;
                     }
 
                     // Random tags are substituted after each replacement, so a tag containing a
                     // search string is checked like a replacement.
-                    foreach (var a in this.dataSet1.Tables["Table1"].Rows)
+                    foreach (System.Data.DataRow row1 in this.dataSet1.Tables["Table1"].Rows)
                     {
-                        if (((System.Data.DataRow)a)["ランダムタグ"].ToString().Replace(")", "）").Contains(Search))
+                        if (row1["ランダムタグ"].ToString().Replace(")", "）").Contains(Search))
                         {
-                            MessageBox.Show(S, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                            MessageBox.Show(Message, "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                             return;
                         }
                     }
